@@ -41,7 +41,7 @@ public class LoadListOnl : MonoBehaviour
     {
         // tạo mẫu Transform chứa giá trị kiểu DeThi
         UIScrollView grd = Tools.GetControlChi(transform, "Scroll View").GetComponent<UIScrollView>();
-        listoff = GetData.GetListOff();
+        listoff = GetData.GetListOnl();
 
         // Nếu grid có con thì xóa toàn bộ
 
@@ -53,7 +53,7 @@ public class LoadListOnl : MonoBehaviour
             }
         }
 
-        List<DeThi> li = GetData.GetListOff();
+        List<DeThi> li = GetData.GetListOnl();
 
         string chuoi = string.Empty;
         for (int i = 0; i < li.Count.ToString().Length; i++)
