@@ -68,7 +68,8 @@ public class AppManager : MonoBehaviour
     public enum StatusScreen
     {
 	    DisplayCauHoi,
-	    DisplayListOff}
+	    DisplayListOff,
+	    OnlineRun}
     ;
 	public static StatusScreen _stt = StatusScreen.DisplayListOff;
     #endregion
