@@ -292,7 +292,6 @@ public class LoadQuestion : MonoBehaviour
         set
         {
             _dt = value;
-            Quesnowdis = 0;
             dapandachon = new List<DapAnInfo>();
 
             if (_dt.CauHoi.Count <= 30)
@@ -314,6 +313,7 @@ public class LoadQuestion : MonoBehaviour
                     }
                 }
             }
+            Quesnowdis = 0;
         }
     }
     /// <summary>
