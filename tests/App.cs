@@ -13,6 +13,11 @@ using Xunit;
 /// </summary>
 public sealed class App : IDisposable
 {
+	/// <summary>
+	/// An exam of three questions with Version 2.5.
+	/// </summary>
+	public static readonly (string, string) Short = ("Short", Exam ("Short exam", "2.5", Q ("One", "true", "false", "false"), Q ("Two", "false", "true"), Q ("Three", "true", "false")));
+
 	readonly string folder = Path.Combine (Path.GetTempPath (), "exam-tests-" + Guid.NewGuid ());
 	readonly StringWriter log = new StringWriter ();
 	readonly TextWriter console = Console.Out;

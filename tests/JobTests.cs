@@ -8,12 +8,10 @@ using Xunit;
 /// </summary>
 public class JobTests
 {
-	static readonly (string, string) Short = ("Short", App.Exam ("Short exam", "2.5", App.Q ("One", "true", "false", "false"), App.Q ("Two", "false", "true"), App.Q ("Three", "true", "false")));
-
 	[Fact]
 	public void StartOpensTheHomeScreenAndAsksForAds ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			Assert.True (app.Shown ("1. Body/Home/0. btnChonDeTrenMang"));
 			Assert.True (app.Shown ("1. Body/Home/1. btnChonDeTrenDiDong"));
@@ -30,7 +28,7 @@ public class JobTests
 	public void OfflineListShowsEachExamWithItsVersion ()
 	{
 		string title = "A title that is far too long to fit in a single row of the offline list";
-		using (App app = new App (("A", App.Exam (title, null, App.Q ("One", "true"))), Short)) {
+		using (App app = new App (("A", App.Exam (title, null, App.Q ("One", "true"))), App.Short)) {
 			app.Start ();
 			app.Do ("click 1. btnChonDeTrenDiDong");
 			string shown = app.Text ("ListOff/Scroll View/0/Label");
@@ -46,7 +44,7 @@ public class JobTests
 	[Fact]
 	public void OnlineListDownloadsTheTickedExams ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.Do ("click 0. btnChonDeTrenMang", "click btnMenu");
 			List<DeThi> online = Data.GetAllDeThi29 ();
@@ -71,7 +69,7 @@ public class JobTests
 	[Fact]
 	public void TestMovesBetweenQuestionsAndKeepsTheTicks ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.OpenTest ();
 			Assert.Equal ("1/3", app.Text ("lbTitle"));
@@ -99,7 +97,7 @@ public class JobTests
 	[Fact]
 	public void ResultsCountAndReviewShowsTheAnswers ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.OpenTest ();
 			app.Do ("click cb0", "click btnNext", "click cb0", "click btnSubmit");
@@ -139,7 +137,7 @@ public class JobTests
 	[Fact]
 	public void HomeAndEscapeLeaveTheTestAndMenusMove ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.Do ("click btnMoveTo");
 			Assert.Equal (new Vector3 (0, -200, 0), app.Find ("1. Body/Home").transform.localPosition);
@@ -167,7 +165,7 @@ public class JobTests
 	[Fact]
 	public void TextSettingsApplyToTheListsAndTheQuestionAndHold ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.Do ("click 1. btnChonDeTrenDiDong", "open MenuLeft", "click lbFSAdd", "click lbFSAdd", "click lbLWAdd");
 			Assert.Equal (31, app.Get<UILabel> ("lbTest").fontSize);
@@ -194,7 +192,7 @@ public class JobTests
 	[Fact]
 	public void PublicCallsReadKeepAndCompute ()
 	{
-		using (App app = new App (Short, ("T", App.Exam ("Typed", null, App.Q ("Q", "false", "true"))))) {
+		using (App app = new App (App.Short, ("T", App.Exam ("Typed", null, App.Q ("Q", "false", "true"))))) {
 			app.Start ();
 			List<DeThi> read = GetData.GetDeThiXML ();
 			Assert.Equal (new[] { "Short exam", "Typed" }, read.Select (d => d.Ten));

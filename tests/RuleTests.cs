@@ -8,8 +8,6 @@ using Xunit;
 /// </summary>
 public class RuleTests
 {
-	static readonly (string, string) Short = ("Short", App.Exam ("Short exam", null, App.Q ("One", "true", "false"), App.Q ("Two", "false", "true"), App.Q ("Three", "true", "false")));
-
 	[Fact]
 	public void ReadingStopsAtAnExamWithoutTitleAndTakesOnlyLowerCaseTrue ()
 	{
@@ -36,7 +34,7 @@ public class RuleTests
 	[Fact]
 	public void TitleCountsTheQuestionsOfTheExamOpened ()
 	{
-		using (App app = new App (("A", App.Exam ("One question", null, App.Q ("Q", "true"))), Short)) {
+		using (App app = new App (("A", App.Exam ("One question", null, App.Q ("Q", "true"))), App.Short)) {
 			app.Start ();
 			app.OpenTest (1);
 			app.Do ("click btnHome");
@@ -48,7 +46,7 @@ public class RuleTests
 	[Fact]
 	public void NextAndBackDoNothingWhileTheResultsAreUp ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.OpenTest ();
 			app.Do ("click btnNext", "click btnSubmit", "click btnNext", "swipe left");
@@ -91,7 +89,7 @@ public class RuleTests
 	[Fact]
 	public void OnlyTheExactSetOfCorrectTicksCountsAndNoTickIsNotAnAnswer ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			List<CauHoi> questions = new[] { "tff", "ttf", "ftf", "tff" }.Select (k => new CauHoi { DapAn = k.Select (c => new DapAn { isTrue = c == 't' }).ToList () }).ToList ();
 			List<DapAnInfo> ticks = new[] { new[] { 0 }, new[] { 0 }, new[] { 0, 1 }, new int[0] }.Select ((t, i) => new DapAnInfo { stt = i, dapandachon = t.ToList () }).ToList ();
@@ -104,7 +102,7 @@ public class RuleTests
 	[Fact]
 	public void LineSpacingNeverGoesBelowZero ()
 	{
-		using (App app = new App (Short)) {
+		using (App app = new App (App.Short)) {
 			app.Start ();
 			app.Do ("open MenuLeft", "click lbLWPre");
 			Assert.Equal (0, app.Get<UILabel> ("lbTest").spacingY);

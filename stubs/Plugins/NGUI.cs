@@ -224,12 +224,11 @@ public class TweenAlpha : TweenBase
 {
 	float from, to;
 
-	public static TweenAlpha Begin (GameObject go, float duration, float alpha)
+	public static void Begin (GameObject go, float duration, float alpha)
 	{
 		TweenAlpha tween = Begin<TweenAlpha> (go, duration);
 		tween.from = go.GetComponent<UIRect> ().alpha;
 		tween.to = alpha;
-		return tween;
 	}
 
 	protected override void Apply (float f)
@@ -242,12 +241,11 @@ public class TweenPosition : TweenBase
 {
 	Vector3 from, to;
 
-	public static TweenPosition Begin (GameObject go, float duration, Vector3 pos)
+	public static void Begin (GameObject go, float duration, Vector3 pos)
 	{
 		TweenPosition tween = Begin<TweenPosition> (go, duration);
 		tween.from = go.transform.localPosition;
 		tween.to = pos;
-		return tween;
 	}
 
 	protected override void Apply (float f)

@@ -27,7 +27,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> destroyQueue = new List<GameObject> ();
 		internal static int frame;
 
-		public static double time {
+		internal static double time {
 			get { return frame / 60.0; }
 		}
 

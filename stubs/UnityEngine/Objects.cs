@@ -147,11 +147,6 @@ namespace UnityEngine
 			return gameObject.GetComponent (type);
 		}
 
-		public Component GetComponent (string type)
-		{
-			return gameObject.GetComponent (type);
-		}
-
 		/// <summary>
 		/// A copy with every field of this one, on another GameObject.
 		/// </summary>

@@ -15,7 +15,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class PlayerPrefs
 	{
-		public class Store
+		class Store
 		{
 			public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int> ();
 			public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string> ();

@@ -7,8 +7,6 @@ namespace UnityEngine
 {
 	public struct Vector2
 	{
-		public float x, y;
-
 		public static Vector2 zero {
 			get { return new Vector2 (); }
 		}
@@ -96,12 +94,13 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// Rotations play no part in the stand-in.
+	/// </summary>
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-
 		public static Quaternion identity {
-			get { return new Quaternion { w = 1 }; }
+			get { return new Quaternion (); }
 		}
 	}
 
