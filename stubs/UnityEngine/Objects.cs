@@ -188,14 +188,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Starts the coroutine method of that name, handing it value when it takes an argument.
+		/// Starts the coroutine method of that name, handing it value when it takes an argument
+		/// (calling an iterator method runs none of its body, so Engine still refuses an inactive
+		/// owner before any of it runs).
 		/// </summary>
 		public void StartCoroutine (string methodName, object value)
 		{
-			if (!gameObject.activeInHierarchy) {
-				Engine.StartCoroutine (this, null, methodName);
-				return;
-			}
 			System.Reflection.MethodInfo method = Engine.Find (GetType (), methodName, -1);
 			object[] args = method.GetParameters ().Length == 0 ? null : new object[] { value };
 			Engine.StartCoroutine (this, (IEnumerator)method.Invoke (this, args), methodName);
