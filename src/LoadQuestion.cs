@@ -293,6 +293,8 @@ public class LoadQuestion : MonoBehaviour
         {
             _dt = value;
             dapandachon = new List<DapAnInfo>();
+            _status = StatusPage.ViewQues;
+            ShowRe.gameObject.SetActive(false);
 
             if (_dt.CauHoi.Count <= 30)
             {

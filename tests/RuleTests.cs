@@ -44,6 +44,22 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void AnExamOpenedAfterLeavingTheResultsOrTheReviewStartsAfresh ()
+	{
+		using (App app = new App (App.Short)) {
+			app.Start ();
+			app.OpenTest ();
+			app.Do ("click btnSubmit", "click btnHome", "click ListOff/Scroll View/0", "click btnNext");
+			Assert.Equal ("2/3", app.Text ("lbTitle"));
+			Assert.False (app.Shown ("ShowResults"));
+
+			app.Do ("click btnSubmit", "click btnAnswer", "key escape", "click ListOff/Scroll View/0");
+			Assert.Equal (Color.black, app.Get<UILabel> ("cb0/Label").color);
+			Assert.False (app.Shown ("1. ListQuestion/1/Label"));
+		}
+	}
+
+	[Fact]
 	public void NextAndBackDoNothingWhileTheResultsAreUp ()
 	{
 		using (App app = new App (App.Short)) {
