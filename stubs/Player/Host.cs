@@ -101,8 +101,9 @@ public static class Host
 	}
 
 	/// <summary>
-	/// The screen as text: each active label with its text (and its colour where it isn't
-	/// white), each active toggle on or off, each active slider's value.
+	/// The screen as text: each active object that takes a tap, each active label with its text
+	/// (and its colour where it isn't white), each active toggle on or off, each active slider's
+	/// value, each active audio source playing or not.
 	/// </summary>
 	public static string Screen ()
 	{
@@ -113,12 +114,17 @@ public static class Host
 			UILabel label = item.Value.GetComponent<UILabel> ();
 			UIToggle toggle = item.Value.GetComponent<UIToggle> ();
 			UISlider slider = item.Value.GetComponent<UISlider> ();
+			AudioSource audio = item.Value.GetComponent<AudioSource> ();
+			if (Engine.Receives (item.Value, "OnClick"))
+				text.Append (item.Key + " [button]\n");
 			if (label != null)
 				text.Append (item.Key + ": \"" + label.text.Replace ("\n", "\\n") + "\"" + ColourName (label.color) + "\n");
 			if (toggle != null)
 				text.Append (item.Key + ": " + (toggle.value ? "on" : "off") + "\n");
 			if (slider != null)
 				text.Append (item.Key + ": " + slider.value.ToString ("0.00", CultureInfo.InvariantCulture) + "\n");
+			if (audio != null)
+				text.Append (item.Key + ": " + (audio.isPlaying ? "playing" : "not playing") + "\n");
 		}
 		return text.ToString ();
 	}

@@ -164,6 +164,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// Whether one of target's components has the method that SendMessage (methodName) calls.
+		/// </summary>
+		public static bool Receives (GameObject target, string methodName)
+		{
+			return target.components.Exists (c => Find (c.GetType (), methodName, 0) != null);
+		}
+
+		/// <summary>
 		/// The instance method of that name, public or not, declared on type or a base type; with
 		/// parameters >= 0, only one that takes that many.
 		/// </summary>
