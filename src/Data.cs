@@ -1358,11 +1358,6 @@ public class Data {
         dapan.NoiDung = "You should consider creating a host group.";
         dapan.isTrue = false;
         dapans.Add(dapan);
-
-        dapan = new DapAn();
-        dapan.NoiDung = "Place a DCCloneConfig.xml file in the %Systemroot%\\NTDS folder.";
-        dapan.isTrue = true;
-        dapans.Add(dapan);
         cauhoi.DapAn = dapans;
         cauhois.Add(cauhoi);
 

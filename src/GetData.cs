@@ -55,11 +55,11 @@ public class GetData
 			}
 		}
 
-        // One try covers the whole loop: the first file that throws ends loading, exams parsed
-        // before it are still returned, and later files are dropped without a trace.
-        try
+        // Each file has its own try: a file that throws is logged and skipped, and the files after
+        // it are still read.
+        foreach (TextAsset asset in listText)
         {
-            foreach (TextAsset asset in listText)
+            try
             {
                 deThi = new DeThi();
                 cauHois = new List<CauHoi>();
@@ -68,8 +68,8 @@ public class GetData
                 XmlDocument document = new XmlDocument();
 
                 document.LoadXml(asset.text);
-                // TestTitle is required; if it is missing, the null node throws here and the
-                // exception ends loading.
+                // TestTitle is required; if it is missing, the null node throws here and the file
+                // is skipped.
                 deThi.Ten = document.SelectSingleNode("/Test/TestTitle").InnerText;
                 if (document.SelectSingleNode("Test/Version") != null)
                 {
@@ -84,6 +84,7 @@ public class GetData
                         cauHoi = new CauHoi();
                         cauHoi.NoiDung = item.SelectSingleNode("QuestionText").InnerText;
                         // get choices
+                        dapAns = new List<DapAn>();
                         foreach (XmlNode item2 in item.SelectNodes("Choices"))
                         {
                             // The list is rebuilt for each Choices element, so only the last one's
@@ -113,9 +114,10 @@ public class GetData
                 deThi.CauHoi = cauHois;
                 listResult.Add(deThi);
             }
-        }
-        catch (Exception ex)
-        {
+            catch (Exception ex)
+            {
+                Debug.LogError(asset.name + ": " + ex.Message);
+            }
         }
         
         return listResult;

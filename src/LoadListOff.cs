@@ -130,9 +130,9 @@ public class LoadListOff : MonoBehaviour
 			itemCauHoi.localPosition = new Vector3 (0, -posY, 0);
 			posY += heightTotal + 30;
 		}
-		Transform grd = Grd1.transform.FindChild ((li.Count - 1).ToString ());
-		float ball = -grd.localPosition.y;
-		float allheight = grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
+		Transform grd = Grd1.transform.FindChild ((li.Count - 1).ToString (sort));
+		float ball = grd == null ? 0f : -grd.localPosition.y;
+		float allheight = grd == null ? 0f : grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
 
 		if (ball + allheight / 2f > 850) {
 			Grd1.enabled = true;
@@ -263,9 +263,9 @@ public class LoadListOff : MonoBehaviour
 			posY += heightTotal + 30;
 		}
 
-		Transform grd = Grd1.FindChild ((Grd1.childCount - 1).ToString ());
-		float ball = -grd.localPosition.y;
-		float allheight = grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
+		Transform grd = Grd1.childCount == 0 ? null : Grd1.GetChild (Grd1.childCount - 1);
+		float ball = grd == null ? 0f : -grd.localPosition.y;
+		float allheight = grd == null ? 0f : grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
     
 		if (ball + allheight / 2f > 850) {
 			transform.FindChild ("Scroll View").GetComponent<UIScrollView> ().enabled = true;

@@ -133,7 +133,7 @@ public class LoadListOnl : MonoBehaviour
         }
 
         // tính toán vị trí của câu hỏi cuối cùng
-        Transform translast = grd.transform.FindChild((li.Count - 1).ToString());
+        Transform translast = grd.transform.FindChild((li.Count - 1).ToString(chuoi));
 
         float heighttranlast = -translast.localPosition.y;
 
@@ -234,7 +234,7 @@ public class LoadListOnl : MonoBehaviour
         }
 
         // tính toán vị trí của câu hỏi cuối cùng
-        Transform translast = transcroll.FindChild((transcroll.childCount - 1).ToString());
+        Transform translast = transcroll.GetChild(transcroll.childCount - 1);
 
         float heighttranlast = -translast.localPosition.y;
 

@@ -25,6 +25,7 @@ public class SetTran : MonoBehaviour {
 
 	void SetEvent()
 	{
+		transform.FindChild ("btnTran").GetComponent<btnClickReturnValue>().onClicked -= OnTranClicked;
 		transform.FindChild ("btnTran").GetComponent<btnClickReturnValue>().onClicked += OnTranClicked;
 	}
 

@@ -39,6 +39,22 @@ public class JobTests
 			Assert.Equal ("Version: 2.5", app.Text ("ListOff/Scroll View/1/lbVersion"));
 			Assert.Equal (2, app.Find ("ListOff/Scroll View").transform.childCount);
 		}
+		// Ten exams name their rows 00 to 09, and with no exam the list is empty: either way the
+		// list starts, opens its last row and lays its rows out again with a new font size.
+		foreach (int count in new[] { 10, 0 }) {
+			using (App app = new App (Enumerable.Range (0, count).Select (i => ("E" + i, App.Exam ("Exam " + i, null, App.Q ("Q" + i, "true")))).ToArray ())) {
+				app.Start ();
+				app.Do ("click 1. btnChonDeTrenDiDong");
+				Assert.Equal (855.14f, app.Get<UIPanel> ("ListOff/Scroll View").baseClipRegion.w);
+				Assert.Equal (count != 0, app.Get<UIScrollView> ("ListOff/Scroll View").enabled);
+				app.Do ("open MenuLeft", "click lbFSAdd", "click MenuLeft/Background", "wait 1");
+				Assert.Equal (new Vector3 (0, 338, 0), app.Find ("ListOff/Scroll View").transform.localPosition);
+				if (count != 0) {
+					app.Do ("click ListOff/Scroll View/09");
+					Assert.Equal ("Q9", app.Text ("1. ListQuestion/0"));
+				}
+			}
+		}
 	}
 
 	[Fact]

@@ -9,12 +9,13 @@ using Xunit;
 public class RuleTests
 {
 	[Fact]
-	public void ReadingStopsAtAnExamWithoutTitleAndTakesOnlyLowerCaseTrue ()
+	public void ReadingSkipsAnExamWithoutTitleAndTakesOnlyLowerCaseTrue ()
 	{
 		using (App app = new App (("A", App.Exam ("First", null, App.Q ("Q", "True", "true", "false"))), ("B", App.Exam (null, null, App.Q ("Q", "true"))), ("C", App.Exam ("Third", null, App.Q ("Q", "true"))))) {
 			app.Start ();
 			List<DeThi> read = GetData.GetListOff ();
-			Assert.Equal (new[] { "First" }, read.Select (d => d.Ten));
+			Assert.Equal (new[] { "First", "Third" }, read.Select (d => d.Ten));
+			Assert.Contains ("Error: B: ", app.Log);
 			Assert.Equal (new[] { false, true, false }, read [0].CauHoi [0].DapAn.Select (a => a.isTrue));
 		}
 	}
