@@ -96,7 +96,7 @@ public class GetData
                                 dapAn.NoiDung = item3.SelectSingleNode("Answer").InnerText;
                                 // The comparison is exact and case-sensitive: "True" or padded
                                 // text counts as incorrect.
-                                dapAn.isTrue = item3.SelectSingleNode("IsCorrect").InnerText.Equals("true") ? true : false;
+                                dapAn.isTrue = item3.SelectSingleNode("IsCorrect").InnerText.Equals("true");
                                 dapAns.Add(dapAn);
                             }
                         }

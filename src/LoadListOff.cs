@@ -124,7 +124,7 @@ public class LoadListOff : MonoBehaviour
 			}
 			UIWidget widget = itemCauHoi.FindChild ("Sprite").GetComponent<UIWidget> ();
 			widget.height = heightTotal + 20;
-			BoxCollider box = (BoxCollider)itemCauHoi.GetComponent (typeof(BoxCollider));
+			BoxCollider box = itemCauHoi.GetComponent<BoxCollider> ();
 			box.size = new Vector3 (widget.width, widget.height + 10, 0);
 			box.center = new Vector3 (0, -(widget.height - 100) / 2, 0);
 			itemCauHoi.localPosition = new Vector3 (0, -posY, 0);
@@ -256,7 +256,7 @@ public class LoadListOff : MonoBehaviour
 			}
 			UIWidget widget = itemCauHoi.FindChild ("Sprite").GetComponent<UIWidget> ();
 			widget.height = heightTotal + 20;
-			box = (BoxCollider)itemCauHoi.GetComponent (typeof(BoxCollider));
+			box = itemCauHoi.GetComponent<BoxCollider> ();
 			box.size = new Vector3 (widget.width, widget.height + 10, 0);
 			box.center = new Vector3 (0, -(widget.height - 100) / 2, 0);
 			itemCauHoi.localPosition = new Vector3 (0, -posY, 0);

@@ -122,7 +122,7 @@ public class LoadListOnl : MonoBehaviour
 
             widgetSp.height = height + 20;
 
-            BoxCollider box = (BoxCollider)tan.GetComponent(typeof(BoxCollider));
+            BoxCollider box = tan.GetComponent<BoxCollider>();
             box.size = new Vector3(widgetSp.width, widgetSp.height + 10, 0);
             box.center = new Vector3(0, -(widgetSp.height - 100) / 2, 0);
             // gán giá trị vị trí
@@ -223,7 +223,7 @@ public class LoadListOnl : MonoBehaviour
 
             widgetSp.height = range + 20;
 
-            BoxCollider box = (BoxCollider)tran.GetComponent(typeof(BoxCollider));
+            BoxCollider box = tran.GetComponent<BoxCollider>();
             box.size = new Vector3(widgetSp.width, widgetSp.height + 10, 0);
             box.center = new Vector3(0, -(widgetSp.height - 100) / 2, 0);
           

@@ -282,7 +282,7 @@ public class LoadQuestion : MonoBehaviour
         yield return null;
         float range = tranques.GetComponent<UIWidget>().height;
         tranlistanswers.localPosition = tranMp3.localPosition - new Vector3(0, rang + range + 30);
-        BoxCollider box = (BoxCollider)tranques.GetComponent(typeof(BoxCollider));
+        BoxCollider box = tranques.GetComponent<BoxCollider>();
         box.size = new Vector3(tranques.GetComponent<UIWidget>().width, tranques.GetComponent<UIWidget>().height, 0);
         box.center = new Vector3(tranques.GetComponent<UIWidget>().width / 2, -(tranques.GetComponent<UIWidget>().height / 2), 0);
     }
@@ -405,7 +405,7 @@ public class LoadQuestion : MonoBehaviour
 
     void OnButtonBackClicked(object sender, object data)
     {
-        if (!(listCheckBox._status != Status.Success))
+        if (listCheckBox._status == Status.Success)
         {
             BackQuestion();
         }
@@ -413,7 +413,7 @@ public class LoadQuestion : MonoBehaviour
     }
     void OnButtonNextClicked(object sender, object data)
     {
-        if (!(listCheckBox._status != Status.Success))
+        if (listCheckBox._status == Status.Success)
         {
             NextQuestion();
         }

@@ -9,7 +9,7 @@ public class TestWorkWithAudio : MonoBehaviour {
 	public static AudioSource audio;
 	
 	void Start () {
-		audio = (AudioSource)this.gameObject.GetComponent("AudioSource");
+		audio = GetComponent<AudioSource> ();
 	}
 	
 	

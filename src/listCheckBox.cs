@@ -117,7 +117,7 @@ public class listCheckBox : MonoBehaviour {
 		
 		// The collider covers width by range and is centred half its height down because of the
 		// top-left pivot.
-		BoxCollider box = (BoxCollider)GetComponent(typeof(BoxCollider));			
+		BoxCollider box = GetComponent<BoxCollider>();			
 		Vector3 vecsize = new Vector3 (GetComponent<UIWidget>().width,range,1);
 		box.size = vecsize;
 		box.center = new Vector3(vecsize.x/2,-vecsize.y/2,0);

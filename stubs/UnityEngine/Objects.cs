@@ -84,11 +84,6 @@ namespace UnityEngine
 			return components.Find (c => type.IsInstanceOfType (c));
 		}
 
-		public Component GetComponent (string type)
-		{
-			return components.Find (c => c.GetType ().Name == type);
-		}
-
 		public T AddComponent<T> () where T : Component, new()
 		{
 			T c = new T { gameObject = this };
@@ -140,11 +135,6 @@ namespace UnityEngine
 		public T GetComponent<T> ()
 		{
 			return gameObject.GetComponent<T> ();
-		}
-
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
 		}
 
 		/// <summary>
