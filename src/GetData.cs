@@ -38,11 +38,6 @@ public class GetData
     public static List<DeThi> GetDeThiXMLByXmlDocument()
     {
         List<DeThi> listResult = new List<DeThi>();
-        DeThi deThi = new DeThi();
-        List<CauHoi> cauHois = new List<CauHoi>();
-        CauHoi cauHoi = new CauHoi();
-        List<DapAn> dapAns = new List<DapAn>();
-        DapAn dapAn = new DapAn();
 
 		List<TextAsset> listText = new List<TextAsset>();
 		// An empty path loads every asset under any Resources folder, so every TextAsset there is
@@ -61,9 +56,8 @@ public class GetData
         {
             try
             {
-                deThi = new DeThi();
-                cauHois = new List<CauHoi>();
-                dapAn = new DapAn();
+                DeThi deThi = new DeThi();
+                List<CauHoi> cauHois = new List<CauHoi>();
 
                 XmlDocument document = new XmlDocument();
 
@@ -81,10 +75,10 @@ public class GetData
                     // Children of Questions without a QuestionText are skipped.
                     if (item.SelectSingleNode("QuestionText") != null)
                     {
-                        cauHoi = new CauHoi();
+                        CauHoi cauHoi = new CauHoi();
                         cauHoi.NoiDung = item.SelectSingleNode("QuestionText").InnerText;
                         // get choices
-                        dapAns = new List<DapAn>();
+                        List<DapAn> dapAns = new List<DapAn>();
                         foreach (XmlNode item2 in item.SelectNodes("Choices"))
                         {
                             // The list is rebuilt for each Choices element, so only the last one's
@@ -92,7 +86,7 @@ public class GetData
                             dapAns = new List<DapAn>();
                             foreach (XmlNode item3 in item2.SelectNodes("Choice"))
                             {
-                                dapAn = new DapAn();
+                                DapAn dapAn = new DapAn();
                                 dapAn.NoiDung = item3.SelectSingleNode("Answer").InnerText;
                                 // The comparison is exact and case-sensitive: "True" or padded
                                 // text counts as incorrect.
@@ -125,8 +119,6 @@ public class GetData
     public static List<DeThi> GetDeThiXML()
     {
         List<DeThi> listResult = new List<DeThi>();
-        DeThi deThi = new DeThi();
-        Test test = new Test();
         XmlSerializer serlizer =
         new XmlSerializer(typeof(Test));
         // listtext must be assigned before this call, and nothing here catches a deserialization
@@ -136,9 +128,8 @@ public class GetData
             TextAsset asset = listtext[i];
             using (System.IO.TextReader reader = new System.IO.StringReader(asset.text))
             {
-                test = (Test)serlizer.Deserialize(reader);
-                deThi = new DeThi();
-                deThi = ConvertTestToDeThi(test);
+                Test test = (Test)serlizer.Deserialize(reader);
+                DeThi deThi = ConvertTestToDeThi(test);
                 listResult.Add(deThi);
             }
         }
@@ -148,10 +139,9 @@ public class GetData
     private static List<DapAn> ConvertChoiceToDapAn(List<Choice> choice)
     {
         List<DapAn> listResult = new List<DapAn>();
-        DapAn dapAn = new DapAn();
         foreach (Choice item in choice)
         {
-            dapAn = new DapAn();
+            DapAn dapAn = new DapAn();
             dapAn.isTrue = item.IsCorrect;
             dapAn.NoiDung = item.Answer;
             listResult.Add(dapAn);
@@ -174,10 +164,9 @@ public class GetData
     private static List<CauHoi> ConvertQuestionToCauHoi(List<Question> ques)
     {
         List<CauHoi> listResult = new List<CauHoi>();
-        CauHoi cauHoi = new CauHoi();
         foreach (Question item in ques)
         {
-            cauHoi = new CauHoi();
+            CauHoi cauHoi = new CauHoi();
             cauHoi.NoiDung = item.QuestionText;
             cauHoi.DapAn = ConvertChoiceToDapAn(item.Choices);
             listResult.Add(cauHoi);
