@@ -18,7 +18,7 @@ public class Tools : Behaviour {
 					prefap = (Instantiate(item,item.position,Quaternion.identity)) as Transform;
 					prefap.parent=parent;
 					prefap.localPosition = Vector3.zero;
-					prefap.localScale= new Vector3(1,1,1);
+					prefap.localScale= Vector3.one;
 					prefap.name=name;
 					return prefap;
 				}
@@ -37,7 +37,7 @@ public class Tools : Behaviour {
                     prefap = (Instantiate(item, item.position, Quaternion.identity)) as Transform;
                     prefap.parent = parent;
                     prefap.localPosition = Vector3.zero;
-                    prefap.localScale = new Vector3(1, 1, 1);
+                    prefap.localScale = Vector3.one;
                     prefap.name = name;
                     return prefap;
                 }
@@ -55,7 +55,7 @@ public class Tools : Behaviour {
 					prefap = (Instantiate (item, item.position, Quaternion.identity)) as Transform;
 					prefap.parent = parent;
 					prefap.localPosition = Vector3.zero;
-					prefap.localScale = new Vector3 (1, 1, 1);
+					prefap.localScale = Vector3.one;
 					prefap.name = name;
 					return prefap;
 				}
@@ -70,7 +70,7 @@ public class Tools : Behaviour {
 		{
 			return null;
 		}
-		return new GameObject (nameOutPut) {transform = {parent = parent, localPosition = Vector3.zero , localScale= new Vector3(1,1,1)}};
+		return new GameObject (nameOutPut) {transform = {parent = parent, localPosition = Vector3.zero , localScale= Vector3.one}};
 	}
 	public static Transform GetControlChi(Transform tran , string name){
 		if (tran == null || tran.childCount==0) {

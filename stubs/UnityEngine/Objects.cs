@@ -213,7 +213,7 @@ namespace UnityEngine
 
 		public Vector3 localPosition { get; set; }
 
-		public Vector3 localScale { get; set; } = new Vector3 (1, 1, 1);
+		public Vector3 localScale { get; set; } = Vector3.one;
 
 		public Vector3 position {
 			get { return parent == null ? localPosition : parent.position + localPosition; }

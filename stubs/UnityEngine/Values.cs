@@ -31,6 +31,10 @@ namespace UnityEngine
 			get { return new Vector3 (); }
 		}
 
+		public static Vector3 one {
+			get { return new Vector3 (1, 1, 1); }
+		}
+
 		public float magnitude {
 			get { return (float)Math.Sqrt (x * x + y * y + z * z); }
 		}
