@@ -103,23 +103,23 @@ public class AdmobEvent : MonoBehaviour
     {
         AdmobConfigData admobConfig = new AdmobConfigData();
 
-        XmlElement _generealNode = doc.DocumentElement;
-        admobConfig.Name = _generealNode.GetAttribute("Name");
+        XmlElement _generalNode = doc.DocumentElement;
+        admobConfig.Name = _generalNode.GetAttribute("Name");
 
         DeviceConfigData android = new DeviceConfigData();
-        XmlNode _subNode = _generealNode.GetElementsByTagName("android")[0];
+        XmlNode _subNode = _generalNode.GetElementsByTagName("android")[0];
         android.Banner = _subNode.Attributes["Banner"].Value;
         android.Fullscreen = _subNode.Attributes["FullScreen"].Value;
         admobConfig.Android = android;
 
         DeviceConfigData iphone = new DeviceConfigData();
-        _subNode = _generealNode.GetElementsByTagName("iPhone")[0];
+        _subNode = _generalNode.GetElementsByTagName("iPhone")[0];
         iphone.Banner = _subNode.Attributes["Banner"].Value;
         iphone.Fullscreen = _subNode.Attributes["FullScreen"].Value;
         admobConfig.IPhone = iphone;
 
         DeviceConfigData ipad = new DeviceConfigData();
-        _subNode = _generealNode.GetElementsByTagName("iPad")[0];
+        _subNode = _generalNode.GetElementsByTagName("iPad")[0];
         ipad.Banner = _subNode.Attributes["Banner"].Value;
         ipad.Fullscreen = _subNode.Attributes["FullScreen"].Value;
         admobConfig.IPad = ipad;

@@ -83,7 +83,7 @@ public class AppManager : MonoBehaviour
 		GetData.listtext = listtext;
 		Application.targetFrameRate = 60;
 		Tools.listPrefaps = listPrefaps;
-		Tools.listATlas = listAtlas;
+		Tools.listAtlas = listAtlas;
 		Tools.listFont = listFont;
 		Tools.Background = Background;
 		

@@ -97,10 +97,10 @@ public class GetData
                         cauHoi.DapAn = dapAns;
                         // The element name must be spelled "Explaination" as in the files; the
                         // explanation is optional.
-                        XmlNode explacityNode = item.SelectSingleNode("Explaination");
-                        if (explacityNode != null)
+                        XmlNode explanationNode = item.SelectSingleNode("Explaination");
+                        if (explanationNode != null)
                         {
-                            cauHoi.GiaiThich = explacityNode.InnerText;
+                            cauHoi.GiaiThich = explanationNode.InnerText;
                         }
                         cauHois.Add(cauHoi);
                     }
@@ -119,7 +119,7 @@ public class GetData
     public static List<DeThi> GetDeThiXML()
     {
         List<DeThi> listResult = new List<DeThi>();
-        XmlSerializer serlizer =
+        XmlSerializer serializer =
         new XmlSerializer(typeof(Test));
         // listtext must be assigned before this call, and nothing here catches a deserialization
         // error.
@@ -128,7 +128,7 @@ public class GetData
             TextAsset asset = listtext[i];
             using (System.IO.TextReader reader = new System.IO.StringReader(asset.text))
             {
-                Test test = (Test)serlizer.Deserialize(reader);
+                Test test = (Test)serializer.Deserialize(reader);
                 DeThi deThi = ConvertTestToDeThi(test);
                 listResult.Add(deThi);
             }

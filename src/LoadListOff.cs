@@ -169,7 +169,7 @@ public class LoadListOff : MonoBehaviour
 	/// </summary>
 	/// <param name="Test">Test.</param>
 	/// <param name="data">Data.</param>
-	IEnumerator RUns (GameObject Test, object data)
+	IEnumerator Runs (GameObject Test, object data)
 	{
 		yield return null;
 		

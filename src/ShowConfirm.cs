@@ -36,12 +36,12 @@ public class ShowConfirm : MonoBehaviour {
 			OnClicked(sender,data);
 			TweenAlpha.Begin(gameObject,0.2f,0);
 		}
-		StartCoroutine (RUn ());
+		StartCoroutine (Run ());
 	}
 	/// <summary>
 	/// Waits out the 0.2 s fade before deactivating.
 	/// </summary>
-	IEnumerator RUn()
+	IEnumerator Run()
 	{
 		yield return new WaitForSeconds(0.2f);
 		gameObject.SetActive (false);

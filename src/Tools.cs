@@ -6,10 +6,10 @@ using UnityEngine;
 
 public class Tools : Behaviour {
 	public static Transform[] listPrefaps;
-	public static UIAtlas[] listATlas;
+	public static UIAtlas[] listAtlas;
 	public static UIFont[] listFont;
 	public static GameObject Background;
-	public static Transform CreateToogle (Transform parent, string name)
+	public static Transform CreateToggle (Transform parent, string name)
 	{
 		Transform prefap = null;
 		foreach (Transform item in listPrefaps) {

@@ -19,8 +19,8 @@ public class btnMenuClick : MonoBehaviour {
 	/// </summary>
 	void OnClick()
 	{
-		float witdh = Backhground.GetComponent<UIWidget> ().width;
-		Vector3 vec = new Vector3 (-witdh, 0, 0);
+		float width = Backhground.GetComponent<UIWidget> ().width;
+		Vector3 vec = new Vector3 (-width, 0, 0);
 
 		if(AppManager._stt==AppManager.StatusScreen.OnlineRun)
 		{

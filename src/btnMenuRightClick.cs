@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class btnMenuRightClick : MonoBehaviour {
 
-	Transform pnlMenyRight;
+	Transform pnlMenuRight;
 	void Start () {
 		// Cached once, so the panel must be a sibling named pnlMenuRight.
-		pnlMenyRight = transform.parent.FindChild ("pnlMenuRight");
+		pnlMenuRight = transform.parent.FindChild ("pnlMenuRight");
 	}
 	
 	void Update () {
@@ -14,8 +14,8 @@ public class btnMenuRightClick : MonoBehaviour {
 
 	void OnClick()
 	{
-		pnlMenyRight.GetComponent<UIWidget> ().alpha = 0;
-		pnlMenyRight.gameObject.SetActive (true);
-		TweenAlpha.Begin (pnlMenyRight.gameObject, 0.3f, 1);
+		pnlMenuRight.GetComponent<UIWidget> ().alpha = 0;
+		pnlMenuRight.gameObject.SetActive (true);
+		TweenAlpha.Begin (pnlMenuRight.gameObject, 0.3f, 1);
 	}
 }

@@ -53,7 +53,7 @@ public class listCheckBox : MonoBehaviour {
             Transform clc = Tools.GetControlChi(transform, "cb" + i);
             if (clc == null)
             {
-                clc = Tools.CreateToogle(transform, "cb" + i);
+                clc = Tools.CreateToggle(transform, "cb" + i);
 				clc.GetComponent<OnCbbClick>().OnClicked+=ButtonCbbClick;
             }
 			// Kept hidden until SapXep positions it and fades it in.
