@@ -130,11 +130,11 @@ public class LoadListOff : MonoBehaviour
 			itemCauHoi.localPosition = new Vector3 (0, -posY, 0);
 			posY += heightTotal + 30;
 		}
-		Transform grd = Grd1.transform.FindChild ((li.Count - 1).ToString (sort));
-		float ball = grd == null ? 0f : -grd.localPosition.y;
-		float allheight = grd == null ? 0f : grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
+		Transform itemLast = Grd1.transform.FindChild ((li.Count - 1).ToString (sort));
+		float posLast = itemLast == null ? 0f : -itemLast.localPosition.y;
+		float heightLast = itemLast == null ? 0f : itemLast.FindChild ("Sprite").GetComponent<UIWidget> ().height;
 
-		if (ball + allheight / 2f > 850) {
+		if (posLast + heightLast / 2f > 850) {
 			Grd1.enabled = true;
 		} else {
 			Grd1.enabled = false;
@@ -263,11 +263,11 @@ public class LoadListOff : MonoBehaviour
 			posY += heightTotal + 30;
 		}
 
-		Transform grd = Grd1.childCount == 0 ? null : Grd1.GetChild (Grd1.childCount - 1);
-		float ball = grd == null ? 0f : -grd.localPosition.y;
-		float allheight = grd == null ? 0f : grd.FindChild ("Sprite").GetComponent<UIWidget> ().height;
+		Transform itemLast = Grd1.childCount == 0 ? null : Grd1.GetChild (Grd1.childCount - 1);
+		float posLast = itemLast == null ? 0f : -itemLast.localPosition.y;
+		float heightLast = itemLast == null ? 0f : itemLast.FindChild ("Sprite").GetComponent<UIWidget> ().height;
     
-		if (ball + allheight / 2f > 850) {
+		if (posLast + heightLast / 2f > 850) {
 			transform.FindChild ("Scroll View").GetComponent<UIScrollView> ().enabled = true;
 		} else {
 			transform.FindChild ("Scroll View").GetComponent<UIScrollView> ().enabled = false;

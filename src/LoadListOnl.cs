@@ -72,12 +72,12 @@ public class LoadListOnl : MonoBehaviour
                 std = new string(chuoi.ToCharArray(0, chuoi.Length - index.ToString().Length));
             }
 
-            Transform tan = Tools.CreateCauHoiOnl(grd.transform, std + index.ToString());
+            Transform tran = Tools.CreateCauHoiOnl(grd.transform, std + index.ToString());
 
-            tan.GetComponent<btnClickReturnValue>().data = dt.ID;
+            tran.GetComponent<btnClickReturnValue>().data = dt.ID;
 
-            tan.GetComponent<btnClickReturnValue>().onClicked += OnButtonClicked;
-            Transform Lb = tan.FindChild("Label");
+            tran.GetComponent<btnClickReturnValue>().onClicked += OnButtonClicked;
+            Transform Lb = tran.FindChild("Label");
             Lb.GetComponent<UILabel>().text = dt.Ten;
 
             // Lấy height của label 
@@ -86,27 +86,27 @@ public class LoadListOnl : MonoBehaviour
             // gán 2 label 
             if (!string.IsNullOrEmpty(dt.Phu))
             {
-                tan.FindChild("Label1").GetComponent<UILabel>().text = dt.Phu;
-                tan.FindChild("Label1").localPosition = Lb.localPosition - new Vector3(0, Lb.GetComponent<UIWidget>().height + 10);
-                height += tan.FindChild("Label1").GetComponent<UIWidget>().height;
+                tran.FindChild("Label1").GetComponent<UILabel>().text = dt.Phu;
+                tran.FindChild("Label1").localPosition = Lb.localPosition - new Vector3(0, Lb.GetComponent<UIWidget>().height + 10);
+                height += tran.FindChild("Label1").GetComponent<UIWidget>().height;
             }
             else
             {
-                tan.FindChild("Label1").GetComponent<UILabel>().text = string.Empty;
+                tran.FindChild("Label1").GetComponent<UILabel>().text = string.Empty;
             }
 
-            tan.FindChild("Slider").localPosition = tan.FindChild("Label1").localPosition - new Vector3(0, tan.FindChild("Label1").GetComponent<UIWidget>().height + 10);
-            tan.FindChild("Slider").GetComponent<UISlider>().value = 0;
+            tran.FindChild("Slider").localPosition = tran.FindChild("Label1").localPosition - new Vector3(0, tran.FindChild("Label1").GetComponent<UIWidget>().height + 10);
+            tran.FindChild("Slider").GetComponent<UISlider>().value = 0;
 
-            tan.FindChild("Slider").FindChild("Background").GetComponent<UIRect>().SetAnchor(transform.parent.FindChild("Background").gameObject, 30, -30);
+            tran.FindChild("Slider").FindChild("Background").GetComponent<UIRect>().SetAnchor(transform.parent.FindChild("Background").gameObject, 30, -30);
 
             height += 42;
-            Tools.GetControlChi(tan, "Sprite").GetComponent<UIRect>().SetAnchor(Background, 12, -12);
+            Tools.GetControlChi(tran, "Sprite").GetComponent<UIRect>().SetAnchor(Background, 12, -12);
 
-            if (tan.FindChild("Toggle").GetComponent<UIRect>() != null)
+            if (tran.FindChild("Toggle").GetComponent<UIRect>() != null)
             {
-                tan.FindChild("Toggle").GetComponent<UIRect>().SetAnchorRight(tan.FindChild("Sprite").gameObject, -40);
-                tan.FindChild("Toggle").GetComponent<UIRect>().SetAnchorLeft(null, 0);
+                tran.FindChild("Toggle").GetComponent<UIRect>().SetAnchorRight(tran.FindChild("Sprite").gameObject, -40);
+                tran.FindChild("Toggle").GetComponent<UIRect>().SetAnchorLeft(null, 0);
             }
             else
             {
@@ -118,15 +118,15 @@ public class LoadListOnl : MonoBehaviour
             }
             // Lấy độ dài của collider  
 
-            UIWidget widgetSp = tan.FindChild("Sprite").GetComponent<UIWidget>();
+            UIWidget widgetSp = tran.FindChild("Sprite").GetComponent<UIWidget>();
 
             widgetSp.height = height + 20;
 
-            BoxCollider box = tan.GetComponent<BoxCollider>();
+            BoxCollider box = tran.GetComponent<BoxCollider>();
             box.size = new Vector3(widgetSp.width, widgetSp.height + 10, 0);
             box.center = new Vector3(0, -(widgetSp.height - 100) / 2, 0);
             // gán giá trị vị trí
-            tan.localPosition = new Vector3(0, -postran, 0);
+            tran.localPosition = new Vector3(0, -postran, 0);
 
             // cộng thêm giá trị cho biến
             postran += height + 30;

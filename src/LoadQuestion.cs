@@ -211,7 +211,7 @@ public class LoadQuestion : MonoBehaviour
         tranques.localPosition = tranMp3.localPosition - new Vector3(0, rang);
         // Set vị trí phù hợp với câu hỏi
         StartCoroutine("SetPosListAnswers", rang);
-        // Xử lí show eanswserssssssss.
+        // Xử lí show answers.
         if (chdis.DapAn != null && chdis.DapAn != new List<DapAn>())
         {
             // hiển thị
@@ -227,14 +227,14 @@ public class LoadQuestion : MonoBehaviour
             }
             tranlistanswers.GetComponent<listCheckBox>().Value = listtemp;
 
-            List<int> list123 = new List<int>();
+            List<int> listdachon = new List<int>();
 
             var query = dapandachon.Where(row => row.stt == Quesnowdis);  // Lấy hết hàng ra khi mà thuộc tính stt bằng giá trị index hiện tại.
             if (query.Any())
             {
-                list123 = query.ToList()[0].dapandachon;
+                listdachon = query.ToList()[0].dapandachon;
             }
-            StartCoroutine(SetDapAn(tranlistanswers, list123, data, chdis.GiaiThich));
+            StartCoroutine(SetDapAn(tranlistanswers, listdachon, data, chdis.GiaiThich));
         }
         else
         {
@@ -268,10 +268,10 @@ public class LoadQuestion : MonoBehaviour
 
     }
 
-    private IEnumerator SetDapAn(Transform tranlistanswers, List<int> list123, List<DapAn> listdapan, string giaithich)
+    private IEnumerator SetDapAn(Transform tranlistanswers, List<int> listdachon, List<DapAn> listdapan, string giaithich)
     {
         yield return null;
-        tranlistanswers.GetComponent<listCheckBox>().SetEnableAtIndex(list123);
+        tranlistanswers.GetComponent<listCheckBox>().SetEnableAtIndex(listdachon);
         tranlistanswers.GetComponent<listCheckBox>().SetLoadQuesStatus(_status);
         tranlistanswers.GetComponent<listCheckBox>().LoadAnswerTrue(_status, listdapan);
         tranlistanswers.GetComponent<listCheckBox>().SetTextLabel(giaithich.Trim());
@@ -538,7 +538,7 @@ public class LoadQuestion : MonoBehaviour
         // Set vị trí phù hợp với câu hỏi
         StopCoroutine("SetPosListAnswers");
         StartCoroutine("SetPosListAnswers", rang);
-        // Xử lí show eanswserssssssss.
+        // Xử lí show answers.
         if (chdis.DapAn != null && chdis.DapAn != new List<DapAn>())
         {
             // hiển thị
@@ -554,14 +554,14 @@ public class LoadQuestion : MonoBehaviour
             }
             tranlistanswers.GetComponent<listCheckBox>().Value = listtemp;
 
-            List<int> list123 = new List<int>();
+            List<int> listdachon = new List<int>();
 
             var query = dapandachon.Where(row => row.stt == Quesnowdis);  // Lấy hết hàng ra khi mà thuộc tính stt bằng giá trị index hiện tại.
             if (query.Any())
             {
-                list123 = query.ToList()[0].dapandachon;
+                listdachon = query.ToList()[0].dapandachon;
             }
-            StartCoroutine(SetDapAn(tranlistanswers, list123, data, chdis.GiaiThich));
+            StartCoroutine(SetDapAn(tranlistanswers, listdachon, data, chdis.GiaiThich));
         }
         else
         {

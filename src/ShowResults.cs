@@ -73,7 +73,7 @@ public class ShowResults : MonoBehaviour {
 			{
 				CauHoi ch = list[i];
 
-				bool fentalio=true;
+				bool isCorrect=true;
 				DapAnInfo cauhoidachon = new DapAnInfo();
 				// Looks up this question's entry again by matching stt.
 				for(int u=0;u<dapandachon.Count;u++)
@@ -94,20 +94,20 @@ public class ShowResults : MonoBehaviour {
 					if(da.isTrue){
 						if(!checkcauhoi)
 						{
-							fentalio =false;
+							isCorrect =false;
 						}
 					}else{
 						if(checkcauhoi)
 						{
-							fentalio =false;
+							isCorrect =false;
 						}
 					}
-					if(!fentalio)
+					if(!isCorrect)
 					{
 						break;
 					}
 				}
-				if(fentalio)
+				if(isCorrect)
 				{
 					number++;
 				}

@@ -50,16 +50,16 @@ public class listCheckBox : MonoBehaviour {
         for (int i = 0; i < m_value.Count; i++)
         {
             // Toggles are reused by name. A new one gets the click handler once, at creation.
-            Transform clc = Tools.GetControlChi(transform, "cb" + i);
-            if (clc == null)
+            Transform cb = Tools.GetControlChi(transform, "cb" + i);
+            if (cb == null)
             {
-                clc = Tools.CreateToggle(transform, "cb" + i);
-				clc.GetComponent<OnCbbClick>().OnClicked+=ButtonCbbClick;
+                cb = Tools.CreateToggle(transform, "cb" + i);
+				cb.GetComponent<OnCbbClick>().OnClicked+=ButtonCbbClick;
             }
 			// Kept hidden until SapXep positions it and fades it in.
-			clc.gameObject.SetActive(false);
-			Tools.SetTextForToggle(clc,m_value[i]);
-			Transform t = Tools.GetControlChi(clc,"Label");
+			cb.gameObject.SetActive(false);
+			Tools.SetTextForToggle(cb,m_value[i]);
+			Transform t = Tools.GetControlChi(cb,"Label");
 			
 			// Label width is 83% of the screen width, rounded up. A 1080 px screen gives 897.
 			t.GetComponent<UIWidget>().width = Mathf.CeilToInt(Screen.width*0.83f);
@@ -250,10 +250,10 @@ public class listCheckBox : MonoBehaviour {
 			{
 				if(list[i].isTrue)
 				{
-					Transform traneclg = transform.FindChild("cb"+i);
-					if(traneclg!=null && traneclg.GetComponent<UIToggle>()!=null)
+					Transform tranTrue = transform.FindChild("cb"+i);
+					if(tranTrue!=null && tranTrue.GetComponent<UIToggle>()!=null)
 					{
-						traneclg.FindChild("Label").GetComponent<UILabel>().color= Color.blue;
+						tranTrue.FindChild("Label").GetComponent<UILabel>().color= Color.blue;
 					}else{
 						print("toogle is null");
 					}
