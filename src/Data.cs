@@ -480,7 +480,6 @@ public class Data {
 
         ds.Add(de);
 
-        // part 2 
 
          cauhois = new List<CauHoi>();
         
@@ -734,7 +733,6 @@ public class Data {
         ds.Add(de);
 
 
-        // part iii 
 
          cauhois = new List<CauHoi>();
                        
@@ -958,7 +956,6 @@ public class Data {
 
 
 
-        // part 4
 
         cauhois = new List<CauHoi>();
                        
